@@ -129,7 +129,7 @@ namespace ListLookup
         {
             this.buttonCommand = string.Concat(new string[] { AppInfo.ButtonURIDomain, LookupString(872), AppInfo.ButtonToolname, LookupString(882), AppInfo.ButtonToolname });
             this.lookupButton = new CommandBarButton(ResMan.GetString(LookupString(900)), ResMan.GetString(LookupString(924)), null, this.buttonCommand, string.Empty);
-            this.lookupButton.Icon = Properties.Resources.GetIcon();
+            this.lookupButton.Icon = Properties.Resources.act;
             this.lookupButton.Click += OnLookupButtonClick;
             this.menuControl = this.application.Explorer.CommandBarCollection[LookupString(954)].ControlCollection[LookupString(988)];
             // A button with the same command can already be in the menu, for example after a
