@@ -269,15 +269,10 @@ namespace ListLookup.Forms
 
             switch (FieldType)
             {
-                // Number and date fields
-                case FieldDataType.Currency:
-                case FieldDataType.Date:
-                case FieldDataType.DateTime:
-                case FieldDataType.Decimal:
-                case FieldDataType.Number:
-                case FieldDataType.Time:
-                case FieldDataType.AnnualEvent:
-                case FieldDataType.Integer:
+                // Text fields
+                case FieldDataType.Character:
+                case FieldDataType.InitialCaps:
+                case FieldDataType.Uppercase:
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(40)]);
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(110)]);
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(224)]);
@@ -302,10 +297,15 @@ namespace ListLookup.Forms
                     cboOperator.SelectedIndex = 0;
                     break;
 
-                // Text fields
-                case FieldDataType.Character:
-                case FieldDataType.InitialCaps:
-                case FieldDataType.Uppercase:
+                // Number and date fields
+                case FieldDataType.Currency:
+                case FieldDataType.Date:
+                case FieldDataType.DateTime:
+                case FieldDataType.Decimal:
+                case FieldDataType.Number:
+                case FieldDataType.Time:
+                case FieldDataType.AnnualEvent:
+                case FieldDataType.Integer:
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(88)]);
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(244)]);
                     cboOperator.Items.Add(ActPlugin.OperatorLookup[GetStringByIndex(382)]);
