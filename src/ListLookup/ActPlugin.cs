@@ -174,7 +174,7 @@ namespace ListLookup
         private void OnBeforeLogoff(object sender, EventArgs e)
         {
             // The button is removed from the menu at logoff so the next logon can add it again.
-            this.application.Explorer.CommandBarCollection[LookupString(954)].ControlCollection[LookupString(1072)].RemoveSubItem(this.lookupButton);
+            this.menuControl.RemoveSubItem(this.lookupButton);
         }
 
         private void OnLookupButtonClick(object sender, EventArgs e)
