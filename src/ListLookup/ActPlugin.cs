@@ -245,20 +245,15 @@ namespace ListLookup
             ContactList cList;
             LogicalOperator lOp;
 
-            // The user's text is split on the marker and empty pieces are dropped, so "a;;b" style
-            // input gives two values; all-empty input stops here with a warning.
-            find = textV.Split(new[] { LookupString(1822) }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // The user's text is split on the marker, each piece is trimmed and blank pieces are
+            // dropped, so "a;  ;b" style input gives two values; blank input stops here with a
+            // warning.
+            find = textV.Split(new[] { LookupString(1822) }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
             if (find.Count == 0)
             {
                 MessageBox.Show(ResMan.GetString(LookupString(1830)),
                     ResMan.GetString(LookupString(900)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
-            }
-            // Trimming happens after the empty check, so a piece of only spaces survives as an
-            // empty string and still becomes a criterion for text fields.
-            for (int i = 0; i < find.Count; i++)
-            {
-                find[i] = find[i].Trim();
             }
 
             cCol = this.framework.Lookups.GetCriteriaColumn(cField);
