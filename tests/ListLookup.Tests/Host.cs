@@ -53,7 +53,7 @@ namespace ListLookup.Tests
                 NewContact("Dee Dunn", "Initech", "dee@initech.example", new DateTime(1985, 7, 7), "2:00 PM"),
             };
             App = new ActApplication(new ActFramework(Fields, contacts));
-            for (int i = 0; i < 8; i++) Menu.AddSubItem(new CommandBarControl("Host item " + i), i);
+            for (int i = 0; i < 8; i++) Menu.AddSubItem(new CommandBarButton("Host item " + i, "", null, "host:" + i, ""), i);
             new ActPlugin().OnLoad(App);
             App.LogOn();
         }
@@ -72,7 +72,9 @@ namespace ListLookup.Tests
         /// <summary>The menu the plug-in puts its command into (string 988 of bar 954).</summary>
         internal CommandBarControl Menu => App.Explorer.CommandBarCollection["#954"].ControlCollection["#988"];
 
-        internal List<CommandBarButton> CommandsIn(CommandBarControl menu) => menu.SubItems.OfType<CommandBarButton>().ToList();
+        /// <summary>The plug-in's commands in the menu.</summary>
+        internal List<CommandBarButton> CommandsIn(CommandBarControl menu) =>
+            menu.SubItems.OfType<CommandBarButton>().Where(c => c.Command.StartsWith(AppInfo.ButtonURIDomain)).ToList();
 
         internal List<string> ShownViews => App.UIContactManager.ShownViews;
 
