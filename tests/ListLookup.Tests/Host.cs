@@ -73,8 +73,8 @@ namespace ListLookup.Tests
         internal CommandBarControl Menu => App.Explorer.CommandBarCollection["#954"].ControlCollection["#988"];
 
         /// <summary>The plug-in's commands in the menu.</summary>
-        internal List<CommandBarButton> CommandsIn(CommandBarControl menu) =>
-            menu.SubItems.OfType<CommandBarButton>().Where(c => c.Command.StartsWith(AppInfo.ButtonURIDomain)).ToList();
+        internal List<CommandBarButton> Commands =>
+            Menu.SubItems.OfType<CommandBarButton>().Where(c => c.Command.StartsWith(AppInfo.ButtonURIDomain)).ToList();
 
         internal List<string> ShownViews => App.UIContactManager.ShownViews;
 
@@ -83,7 +83,7 @@ namespace ListLookup.Tests
         /// <summary>Clicks the plug-in's command; when the dialog opens, the user acts in it.</summary>
         internal void Click(Action<FormMain> user)
         {
-            CommandBarButton command = CommandsIn(Menu).Single();
+            CommandBarButton command = Commands.Single();
             WhileOpen(() => command.PerformClick(), user);
         }
 

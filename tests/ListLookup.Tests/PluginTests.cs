@@ -13,12 +13,12 @@ namespace ListLookup.Tests
         public void LogOnPutsTheCommandWithItsIconAtPositionSixOnce()
         {
             var host = new Host();
-            CommandBarButton command = host.CommandsIn(host.Menu).Single();
+            CommandBarButton command = host.Commands.Single();
             Assert.Same(command, host.Menu.SubItems[6]);
             Assert.NotNull(command.Icon);
 
             host.App.LogOn();
-            Assert.Same(host.CommandsIn(host.Menu).Single(), host.Menu.SubItems[6]);
+            Assert.Same(host.Commands.Single(), host.Menu.SubItems[6]);
             Assert.Equal(9, host.Menu.SubItems.Count);
         }
 
@@ -125,16 +125,16 @@ namespace ListLookup.Tests
         public void AnotherViewTakesTheCommandOutOfTheMenuAndGivesNoToolbarButton()
         {
             var host = new Host();
-            string command = host.CommandsIn(host.Menu).Single().Command;
+            string command = host.Commands.Single().Command;
             var bar = new CommandBar("Bar of another view");
             var view = new ActView(bar);
 
             host.App.LoadView(view);
-            Assert.Empty(host.CommandsIn(host.Menu));
+            Assert.Empty(host.Commands);
             Assert.False(host.App.Explorer.CommandBarCollection[bar.Name].ControlCollection.Contains(command));
 
             host.App.UnloadView(view);
-            Assert.Empty(host.CommandsIn(host.Menu));
+            Assert.Empty(host.Commands);
             Assert.Equal(8, host.Menu.SubItems.Count);
         }
 
@@ -144,7 +144,7 @@ namespace ListLookup.Tests
             var host = new Host();
             host.App.LogOff();
 
-            Assert.Empty(host.CommandsIn(host.Menu));
+            Assert.Empty(host.Commands);
             Assert.Equal(8, host.Menu.SubItems.Count);
         }
     }
