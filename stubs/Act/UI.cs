@@ -142,11 +142,9 @@ namespace Act.UI.Core
         public CommandBarButton(string text, string toolTip, Image image, string command, string tag)
             : base(text)
         {
-            ToolTip = toolTip;
             Command = command;
         }
 
-        public string ToolTip { get; }
         public Icon Icon { get; set; }
 
         public event EventHandler Click;
