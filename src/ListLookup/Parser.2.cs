@@ -37,7 +37,7 @@ namespace ListLookup
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static String TrimRegexMatches(object c)
         {
-            if ((string)c == "")
+            if ((c as string) == "")
             {
                 return "";
             }
@@ -61,7 +61,7 @@ namespace ListLookup
             {
                 return defaultValue;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return defaultValue;
             }
@@ -133,7 +133,7 @@ namespace ListLookup
             {
                 return 00;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return 00;
             }
@@ -164,7 +164,7 @@ namespace ListLookup
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static decimal GetDecimal(object valueIn)
         {
-            if (valueIn == null || valueIn == DBNull.Value || (string)valueIn == "")
+            if (valueIn == null || valueIn == DBNull.Value || (valueIn as string) == "")
             {
                 return 0m;
             }
@@ -228,7 +228,7 @@ namespace ListLookup
             {
                 return Guid.Empty;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return Guid.Empty;
             }
@@ -252,7 +252,7 @@ namespace ListLookup
             {
                 return String.Empty;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return String.Empty;
             }
@@ -273,7 +273,7 @@ namespace ListLookup
             {
                 return String.Empty;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return String.Empty;
             }
@@ -483,7 +483,7 @@ namespace ListLookup
             {
                 return returnDateTime;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return returnDateTime;
             }
@@ -514,7 +514,7 @@ namespace ListLookup
             {
                 return returnDateTime;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return returnDateTime;
             }
@@ -637,7 +637,7 @@ namespace ListLookup
             {
                 return returnDateTime;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return returnDateTime;
             }
@@ -673,7 +673,7 @@ namespace ListLookup
             {
                 return intDefaultValue;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return intDefaultValue;
             }
@@ -700,7 +700,7 @@ namespace ListLookup
             {
                 return 0;
             }
-            if ((string)valueIn == "")
+            if ((valueIn as string) == "")
             {
                 return 0;
             }

@@ -34,7 +34,7 @@ namespace ListLookup
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string CollapseWhitespace(object strIn)
         {
-            if ((string)strIn == "") return "";
+            if ((strIn as string) == "") return "";
             // Every digit and hyphen is removed anywhere in the text, for example "A-1 B2 "
             // becomes "A B", and then the outer whitespace is trimmed.
             return Regex.Replace(strIn.ToString(), @"[\d-]", string.Empty).Trim();
@@ -52,11 +52,11 @@ namespace ListLookup
             // compared.
             switch (3)
             {
-                // Null and DBNull are tested before the cast to string, so neither reaches the
-                // comparison with "".
+                // Null and DBNull are tested first; a value that is no string never equals "", so
+                // it goes on to be trimmed as text.
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return defaultValue;
                 default:
                     return valueIn.ToString().Trim();
@@ -115,7 +115,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return 0;
                 default:
                     try
@@ -142,7 +142,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return 0;
                 default:
                     try
@@ -203,7 +203,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return Guid.Empty;
                 default:
                     try
@@ -228,7 +228,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return string.Empty;
                 default:
                     return valueIn.ToString().Trim();
@@ -249,7 +249,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return string.Empty;
                 default:
                     string tmpStr = valueIn.ToString();
@@ -374,7 +374,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return tmpReturn;
                 default:
                     try
@@ -407,7 +407,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return tmpReturn;
                 default:
                     try
@@ -533,7 +533,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return tmpReturn;
                 default:
                     try
@@ -575,7 +575,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return intDefaultValue;
                 default:
                     try
@@ -604,7 +604,7 @@ namespace ListLookup
             {
                 case var _ when valueIn == null:
                 case var _ when valueIn == DBNull.Value:
-                case var _ when (string)valueIn == "":
+                case var _ when (valueIn as string) == "":
                     return 0;
                 default:
                     try

@@ -20,6 +20,23 @@ namespace ListLookup.Tests
         }
 
         [Fact]
+        public void BoxedValuesAreReadAsTheirText()
+        {
+            Guid guid = Guid.NewGuid();
+            Assert.Equal(guid, Parser.GetGuid((object)guid));
+            Assert.Equal(2.5, Parser.GetDouble(2.5));
+            Assert.Equal(12.5m, Parser.GetDecimal(12.5m));
+            Assert.Equal(42, Parser.GetIntValue(42));
+            Assert.Equal((short)7, Parser.SetRecordValue((short)7, "TINYINT", 0));
+            Assert.Equal("42", Parser.GetString(42));
+            Assert.Equal("7", Parser.GetStringValue(7, "d"));
+            Assert.Equal("123", Parser.GetCorrectedString(12345, 3));
+            Assert.True(Parser.GetDateValue(new DateTime(2021, 3, 7)).IsValidDateTime);
+            Assert.False(((DateTimeReturn)Parser.SetRecordValue(new DateTime(2021, 3, 7), "DATE", 0)).IsValidDateTime);
+            Assert.True(Parser.GetTimeValueExact(new DateTime(2021, 3, 7, 9, 30, 0)).IsValidDateTime);
+        }
+
+        [Fact]
         public void NumbersFallBackToTheirDefaults()
         {
             Assert.Equal(1234.5m, Parser.GetDecimal("$1234.50"));
