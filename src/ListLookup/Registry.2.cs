@@ -65,17 +65,18 @@ public class Registry
     public static string GetRegistryHKLM(string regValue, string defaultValue)
     {
         // Read-only open, but the creation path below opens the parent writable, which needs
-        // machine-wide write access.
+        // machine-wide write access; without it the catch below answers.
         RegistryKey key = (RegistryKey)OpenRegistryKey(global::Microsoft.Win32.Registry.LocalMachine, AppInfo.RegPath, false);
-        if (key == null)
-        {
-            key = (RegistryKey)OpenRegistryKey(global::Microsoft.Win32.Registry.LocalMachine, ResolveString(2606), true);
-            key = (RegistryKey)CreateRegistryKey(key, AppInfo.RegCompany);
-            key = (RegistryKey)CreateRegistryKey(key, AppInfo.RegProduct);
-        }
         try
         {
-            return ReadRegistryValue(key, regValue).ToString();
+            if (key == null)
+            {
+                key = (RegistryKey)OpenRegistryKey(global::Microsoft.Win32.Registry.LocalMachine, ResolveString(2606), true);
+                key = (RegistryKey)CreateRegistryKey(key, AppInfo.RegCompany);
+                key = (RegistryKey)CreateRegistryKey(key, AppInfo.RegProduct);
+            }
+            // A missing value gives the default.
+            return ReadRegistryValue(key, regValue)?.ToString() ?? defaultValue;
         }
         catch (Exception ex)
         {
@@ -138,11 +139,11 @@ public class Registry
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetHklmRegistryValue(object name, object value)
     {
-        // Opening HKLM writable throws without machine-wide write access; that throw happens
-        // outside the try.
-        RegistryKey key = (RegistryKey)OpenRegistryKey(global::Microsoft.Win32.Registry.LocalMachine, AppInfo.RegPath, true);
+        // Opening HKLM writable throws without machine-wide write access; that throw is
+        // swallowed like a failed write.
         try
         {
+            RegistryKey key = (RegistryKey)OpenRegistryKey(global::Microsoft.Win32.Registry.LocalMachine, AppInfo.RegPath, true);
             SetRegistryValue(key, name, value.ToString());
         }
         catch
@@ -153,20 +154,21 @@ public class Registry
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetHklmRegistryValueWithFallback(object keyName, object value)
     {
-        // Subkeys are opened read-only, so SetValue fails and the failure is swallowed.
-        RegistryKey key = (RegistryKey)OpenBaseRegistryKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-        key = (RegistryKey)OpenRegistrySubKey(key, keyName);
-        if (key == null)
-        {
-            key = (RegistryKey)OpenBaseRegistryKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-            key = (RegistryKey)OpenRegistrySubKey(key, keyName);
-        }
-        if (key == null)
-        {
-            return;
-        }
+        // Subkeys are opened for writing; without the right to write them, the failure is
+        // swallowed.
         try
         {
+            RegistryKey key = (RegistryKey)OpenBaseRegistryKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+            key = (RegistryKey)OpenRegistryKey(key, keyName, true);
+            if (key == null)
+            {
+                key = (RegistryKey)OpenBaseRegistryKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                key = (RegistryKey)OpenRegistryKey(key, keyName, true);
+            }
+            if (key == null)
+            {
+                return;
+            }
             // keyName serves both as the subkey path and as the value name written inside it.
             SetRegistryValue(key, keyName, value.ToString());
         }

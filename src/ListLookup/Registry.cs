@@ -84,24 +84,25 @@ namespace ListLookup
 
             rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(AppInfo.RegPath, false);
 
-            // The registry key does not exist yet, create it
-            if (rk == null)
-            {
-                rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey((string)StringTable.LocalizedStrings.RUik9c6kSm(2606), true);
-                rk = rk.CreateSubKey(AppInfo.RegCompany);
-                rk = rk.CreateSubKey(AppInfo.RegProduct);
-            }
-
-            // Registry is open, get value
             try
             {
-                string val = rk.GetValue(regValue).ToString();
+                // The registry key does not exist yet, create it
+                if (rk == null)
+                {
+                    rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey((string)StringTable.LocalizedStrings.RUik9c6kSm(2606), true);
+                    rk = rk.CreateSubKey(AppInfo.RegCompany);
+                    rk = rk.CreateSubKey(AppInfo.RegProduct);
+                }
+
+                // Registry is open, get value; a missing value gives defaultValue
+                string val = rk.GetValue(regValue)?.ToString() ?? defaultValue;
                 return val;
             }
             catch (Exception exc)
             {
                 // Unlike the other readers, a failed read here shows an error box to the user
-                // before returning defaultValue. A missing value also lands here.
+                // before returning defaultValue. A key that cannot be opened or created, for
+                // example without the right to write machine-wide, also lands here.
                 System.Windows.Forms.MessageBox.Show
                 (
                     exc.Message,
@@ -174,19 +175,20 @@ namespace ListLookup
         /// </summary>
         internal static void SetRegistryHKLM(string regPath, object data)
         {
-            // The machine-wide key must already exist. Otherwise the value is silently not
-            // written. The data is always stored as its string form.
-            RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(AppInfo.RegPath, true);
-
-            // The registry is not open
-            if (rk == null)
-            {
-                return;
-            }
-
-            // Registry is open, write out values
+            // The machine-wide key must already exist, and the user must be allowed to write it.
+            // Otherwise the value is silently not written. The data is always stored as its
+            // string form.
             try
             {
+                RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(AppInfo.RegPath, true);
+
+                // The registry is not open
+                if (rk == null)
+                {
+                    return;
+                }
+
+                // Registry is open, write out values
                 rk.SetValue(regPath, data.ToString());
             }
             catch
@@ -201,24 +203,25 @@ namespace ListLookup
         {
             RegistryKey rk = null;
             // This follows the same 64-then-32-bit order as GetRegistryFromBothViews. regPath is
-            // used both as the subkey path and as the value name.
-            rk = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-            rk = rk.OpenSubKey(regPath);
-            if (rk == null)
+            // used both as the subkey path and as the value name. The key is opened for writing,
+            // and a user without the right to write it gets no error, as with SetRegistryHKLM.
+            try
             {
-                rk = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-                rk = rk.OpenSubKey(regPath);
-            }
+                rk = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                rk = rk.OpenSubKey(regPath, true);
+                if (rk == null)
+                {
+                    rk = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
+                    rk = rk.OpenSubKey(regPath, true);
+                }
 
-            if (rk != null)
-            {
-                try
+                if (rk != null)
                 {
                     rk.SetValue(regPath, data.ToString());
                 }
-                catch
-                {
-                }
+            }
+            catch
+            {
             }
         }
 

@@ -27,20 +27,25 @@ namespace ListLookup.Tests
             Assert.Equal("d", Registry.GetRegistryHKLM(@"Software\NoSuchProduct", "Value", "d"));
             Assert.Null(Registry.GetSubKeysHKLM(@"Software\NoSuchProduct"));
 
-            // The reader of the plug-in's own key tells of a missing value in a message box.
+            // The reader of the plug-in's own key gives the default for a missing value without a
+            // message box, and for an absent key (whose parent, string 2606, is absent here too)
+            // without throwing.
             var host = new Host();
+            string value = null;
             Win32Registry.LocalMachine.CreateSubKey(AppInfo.RegPath).Dispose();
             try
             {
-                string value = null;
                 host.WhileOpen(() => value = Registry.GetRegistryHKLM("NoSuchValue", "d"));
                 Assert.Equal("d", value);
-                Assert.Single(host.Messages, m => m.StartsWith("RegistryOpenError: "));
+                Assert.Empty(host.Messages);
             }
             finally
             {
                 Win32Registry.LocalMachine.DeleteSubKeyTree(AppInfo.RegPath);
             }
+            value = null;
+            host.WhileOpen(() => value = Registry.GetRegistryHKLM("NoSuchValue", "d"));
+            Assert.Equal("d", value);
         }
     }
 }
